@@ -67,4 +67,13 @@ namespace WelraVan
         efNoFolding = 2
     }
 
+    /// <summary>
+    /// Index of a system metric, passed on to Windows by xnGetSystemMetrics.
+    /// </summary>
+    public enum xn_eSystemMetrics
+    {
+        SM_CXSCREEN = 0,
+        SM_CYSCREEN = 1
+    }
+
 }
