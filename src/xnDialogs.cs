@@ -184,10 +184,8 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsId = new Guid("E7650345-FE84-47E2-A61D-171855FCE81C");
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -206,11 +204,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper sink = new __xnDialogs_SinkHelper();
-                int cookie = 0;
                 // Advise runs before the delegate is assigned and the sink is listed; if Advise
                 // throws, nothing is recorded.
-                m_ConnectionPoint.Advise(sink, out cookie);
-                sink.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                 assign(sink);
                 m_aEventSinkHelpers.Add(sink);
             }

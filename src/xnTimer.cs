@@ -67,10 +67,8 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsId = new Guid("EB46E0E1-6F2C-4B5B-8E37-517F4FEABB5C");
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -89,11 +87,9 @@ namespace WelraVan
                         Init();
                     }
                     __xnTimer_SinkHelper sink = new __xnTimer_SinkHelper();
-                    int cookie = 0;
                     // Advise runs before the sink is stored; if it throws, the list stays
                     // unchanged.
-                    m_ConnectionPoint.Advise(sink, out cookie);
-                    sink.m_dwCookie = cookie;
+                    m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
                     sink.m_OnTimerDelegate = value;
                     m_aEventSinkHelpers.Add(sink);
                 }
